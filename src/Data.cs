@@ -47,7 +47,7 @@ namespace Telneria.Reactive.Winforms
             }
         }
 
-        private string Key { get; set; }
+        internal string Key { get; set; }
 
         public Data(string dataName, object value, string property, Observables controls)
         {
