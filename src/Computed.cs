@@ -6,7 +6,7 @@ namespace Telneria.Reactive.Winforms
     public class Computed<T>
     {
         Func<T> Del;
-        string Key;
+        string Key { get; set; }
         Control Allocator;
         string Property;
         public Computed(string name, Control allocator, string property, Func<T> del)
@@ -15,6 +15,11 @@ namespace Telneria.Reactive.Winforms
             Del = del;
             Allocator = allocator;
             Property = property;
+        }
+        public T Value
+        {
+            get => Del();
+            set => Allocator.GetType().GetProperty(Property).SetValue(Allocator, value);
         }
         public void Invoke()
         {
