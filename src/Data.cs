@@ -22,9 +22,6 @@ namespace Telneria.Reactive.Winforms
                     string propertyName = Property;
                     if (propertyData != null)
                     {
-                        // Raised once per control, before writing it, and never when the value is
-                        // null or no observables are set.
-                        ValueChanged?.Invoke(this, EventArgs.Empty);
                         if(propertyName == "Items" || propertyName == "Controls")
                         {
                             Allocator.To(controlItem, propertyData);
@@ -45,6 +42,7 @@ namespace Telneria.Reactive.Winforms
                     }
                 }
             }
+            ValueChanged?.Invoke(this, EventArgs.Empty);
         }
 
         internal string Key { get; set; }

@@ -20,5 +20,34 @@ namespace Telneria.Reactive.Winforms.Tests
             reactive.Computeds["total"] = "n/a";
             Assert.Equal("n/a", total.Text);
         }
+
+        [Fact]
+        public void EachChangeReRunsTheComputedsAfterItsControlsAreWritten()
+        {
+            var first = new Label();
+            var last = new Label();
+            var full = new Label();
+            var clicked = new Label();
+            Reactive reactive = null;
+            reactive = new Reactive(
+                new Datas
+                {
+                    new Data("first", "Ada", "Text", new Observables { first }),
+                    new Data("last", "Lovelace", "Text", new Observables { last }),
+                    new Data("clicks", 0, "Text", new Observables()),
+                },
+                new Computeds
+                {
+                    new Computed<string>("full", full, "Text", () => first.Text + " " + last.Text),
+                    new Computed<string>("clicked", clicked, "Text", () => "clicked " + reactive["clicks"]),
+                });
+
+            reactive["first"] = "Grace";
+            Assert.Equal("Grace Lovelace", full.Text);
+            reactive.SetData("last", "Hopper");
+            Assert.Equal("Grace Hopper", full.Text);
+            reactive["clicks"] = 3;
+            Assert.Equal("clicked 3", clicked.Text);
+        }
     }
 }
