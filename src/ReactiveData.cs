@@ -15,10 +15,9 @@ namespace Telneria.Reactive.Winforms
             foreach(Data data in datas)
             {
                 data.ValueChanged += new EventHandler(DataValueChanged);
-                // Assigning the value to itself is meant to raise ValueChanged once, so every
-                // watching control gets the starting value at construction instead of waiting for
-                // the first real change.
-                data.Value = data.Value;
+                // Every watching control gets the starting value at construction instead of
+                // waiting for the first real change.
+                DataValueChanged(data, EventArgs.Empty);
             }
         }
         public Data this[string datakey] => Datas.FirstOrDefault(d => d.Key == datakey);
