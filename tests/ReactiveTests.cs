@@ -28,17 +28,18 @@ namespace Telneria.Reactive.Winforms.Tests
             var last = new Label();
             var full = new Label();
             var clicked = new Label();
+            var runs = 0;
             Reactive reactive = null;
             reactive = new Reactive(
                 new Datas
                 {
                     new Data("first", "Ada", "Text", new Observables { first }),
-                    new Data("last", "Lovelace", "Text", new Observables { last }),
+                    new Data("last", "Lovelace", "Text", new Observables { last, new Label() }),
                     new Data("clicks", 0, "Text", new Observables()),
                 },
                 new Computeds
                 {
-                    new Computed<string>("full", full, "Text", () => first.Text + " " + last.Text),
+                    new Computed<string>("full", full, "Text", () => { runs++; return first.Text + " " + last.Text; }),
                     new Computed<string>("clicked", clicked, "Text", () => "clicked " + reactive["clicks"]),
                 });
 
@@ -46,8 +47,11 @@ namespace Telneria.Reactive.Winforms.Tests
             Assert.Equal("Grace Lovelace", full.Text);
             reactive.SetData("last", "Hopper");
             Assert.Equal("Grace Hopper", full.Text);
+            Assert.Equal(2, runs);
             reactive["clicks"] = 3;
             Assert.Equal("clicked 3", clicked.Text);
+            reactive["first"] = null;
+            Assert.Equal(4, runs);
         }
     }
 }
