@@ -7,26 +7,26 @@ namespace Telneria.Reactive.Winforms
     {
         Func<T> Del;
         string Key { get; set; }
-        Control Allocator;
+        Control Control;
         string Property;
-        public Computed(string name, Control allocator, string property, Func<T> del)
+        public Computed(string name, Control control, string property, Func<T> del)
         {
             Key = name;
             Del = del;
-            Allocator = allocator;
+            Control = control;
             Property = property;
         }
         public T Value
         {
             get => Del();
-            set => Allocator.GetType().GetProperty(Property).SetValue(Allocator, value);
+            set => Control.GetType().GetProperty(Property).SetValue(Control, value);
         }
         public void Invoke()
         {
             // The property is found by name on each call, and del runs again each time. An unknown
             // property name gives null, so SetValue then throws. A result that does not fit the
             // property type also throws.
-            Allocator.GetType().GetProperty(Property).SetValue(Allocator, Del());
+            Control.GetType().GetProperty(Property).SetValue(Control, Del());
         }
     }
 }
