@@ -29,18 +29,18 @@ namespace Telneria.Reactive.Winforms
                 // Key is read by reflection from a non-public instance property named "Key" and
                 // compared as a string. SingleOrDefault throws if two entries share a key, and
                 // yields null when none matches.
-                return ((dynamic)Datas.SingleOrDefault(d => ((dynamic)d).GetType().GetProperty("Key", BindingFlags.Instance | BindingFlags.NonPublic).GetGetMethod(nonPublic: true).Invoke(d, null).ToString() == datakey)).Value;
+                return Datas.SingleOrDefault(d => d.GetType().GetProperty("Key", BindingFlags.Instance | BindingFlags.NonPublic).GetGetMethod(nonPublic: true).Invoke(d, null).ToString() == datakey).Value;
             }
             set
             {
-                Data data = (dynamic)Datas.SingleOrDefault(d => ((dynamic)d).GetType().GetProperty("Key", BindingFlags.Instance | BindingFlags.NonPublic).GetGetMethod(nonPublic: true).Invoke(d, null).ToString() == datakey);
+                Data data = Datas.SingleOrDefault(d => d.GetType().GetProperty("Key", BindingFlags.Instance | BindingFlags.NonPublic).GetGetMethod(nonPublic: true).Invoke(d, null).ToString() == datakey);
                 data.Value = value;
             }
         }
 
         public void SetData(string key, object value)
         {
-            Data data = (dynamic)Datas.SingleOrDefault(d => ((dynamic)d).GetType().GetProperty("Key", BindingFlags.Instance | BindingFlags.NonPublic).GetGetMethod(nonPublic: true).Invoke(d, null).ToString() == key);
+            Data data = Datas.SingleOrDefault(d => d.GetType().GetProperty("Key", BindingFlags.Instance | BindingFlags.NonPublic).GetGetMethod(nonPublic: true).Invoke(d, null).ToString() == key);
             data.Value = value;
         }
 
@@ -48,7 +48,7 @@ namespace Telneria.Reactive.Winforms
         {
             // Every computed re-runs on any single change, in list order. A null Computeds makes
             // changes run nothing.
-            if (Computeds != null) Computeds.ForEach(c => ((dynamic)c).Invoke());
+            if (Computeds != null) Computeds.ForEach(c => c.Invoke());
         }
     }
 }

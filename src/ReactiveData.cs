@@ -14,7 +14,7 @@ namespace Telneria.Reactive.Winforms
             Datas = datas;
             foreach(Data data in datas)
             {
-                data.ValueChanged += new EventHandler(DataValueChanged);
+                data.ValueChanged += DataValueChanged;
                 // Every watching control gets the starting value at construction instead of
                 // waiting for the first real change.
                 DataValueChanged(data, EventArgs.Empty);
